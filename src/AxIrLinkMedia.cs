@@ -1,10 +1,8 @@
 namespace AxIRLINKMEDIALib
 {
-    using Microsoft.Win32;
     using System;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
-    using System.Security.Permissions;
     using System.Windows.Forms;
 
     /// <summary>
